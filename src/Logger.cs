@@ -2,6 +2,7 @@ using UnityEngine;
 using System.Text;
 using System.Diagnostics;
 using System.Reflection;
+using System.Runtime.CompilerServices;
 
 
 public class Logger
@@ -11,6 +12,7 @@ public class Logger
     private const string SEPARATOR = ".";
     private const string END_COLOR = "  ]: </b></color>";
 
+    [MethodImpl(MethodImplOptions.Synchronized)]
     public static void Log(params object[] data)
     {
         // In non-debug builds nothing is logged, and no stack walk is paid for.
@@ -24,7 +26,7 @@ public class Logger
         string className = frame.GetMethod().ReflectedType.Name;
         
         // The builder is shared static state, so it is emptied first; concurrent calls from
-        // several threads would interleave text.
+        // several threads take turns, as Log is synchronized.
         stringBuilder.Remove(0, stringBuilder.Length);
         stringBuilder.Append(START_COLOR + className + SEPARATOR + methodName + END_COLOR);
          
@@ -34,9 +36,9 @@ public class Logger
             if (data[i]!=null)
                 str = data[i].ToString();
             stringBuilder.Append(str);
-            // Every value, including the last, is followed by a tab, so the line ends with a
-            // trailing tab.
-            stringBuilder.Append("\t");
+            // Values are separated by tabs, with nothing after the last.
+            if (i < data.Length - 1)
+                stringBuilder.Append("\t");
         }
         UnityEngine.Debug.Log(stringBuilder.ToString());
     }

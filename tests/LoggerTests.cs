@@ -1,4 +1,6 @@
 using System.IO;
+using System.Linq;
+using System.Threading.Tasks;
 using Xunit;
 
 public class LoggerTests
@@ -15,7 +17,7 @@ public class LoggerTests
     {
         var output = Capture();
         Logger.Log("score", 42, null);
-        Assert.Equal("<color=#00ff00ff><b>[ LoggerTests.LogTagsCallerAndValues  ]: </b></color>score\t42\tnull\t\n", output.ToString());
+        Assert.Equal("<color=#00ff00ff><b>[ LoggerTests.LogTagsCallerAndValues  ]: </b></color>score\t42\tnull\n", output.ToString());
     }
 
     [Fact]
@@ -43,5 +45,19 @@ public class LoggerTests
             UnityEngine.Debug.isDebugBuild = true;
         }
         Assert.Empty(output.ToString());
+    }
+
+    [Fact]
+    public void LinesFromThreadsComeOutWhole()
+    {
+        var output = Capture();
+        Parallel.For(0, 20000, LogOnThread);
+        var expected = Enumerable.Range(0, 20000).Select(i => "<color=#00ff00ff><b>[ LoggerTests.LogOnThread  ]: </b></color>" + i);
+        Assert.Equal(expected.Order(), output.ToString().Split('\n', System.StringSplitOptions.RemoveEmptyEntries).Order());
+    }
+
+    static void LogOnThread(int i)
+    {
+        Logger.Log(i);
     }
 }
